@@ -85,9 +85,9 @@ public class MonoBehaviour : Component
                 if (!behaviour.started) Call(behaviour, "Start");
                 behaviour.started = true;
                 Call(behaviour, "Update");
-                Call(behaviour, "OnGUI");
             }
             foreach (var (routine, resumeAt) in routines.ToArray()) if (resumeAt <= Time.time && routines.Remove(routine)) Resume(routine);
+            behaviours.ForEach(behaviour => Call(behaviour, "OnGUI"));
         }
     }
 }
