@@ -7,7 +7,7 @@ public class HDK_DeadInstance : MonoBehaviour
     public float secBeforeFade = 3.0f;
     public float fadeTime = 5.0f;
     private bool fadeIn;
-    private float tempTime;
+    private float alpha;
     private float time;
     public AudioClip dieSound;
     public GameObject cameraObject;
@@ -37,7 +37,7 @@ public class HDK_DeadInstance : MonoBehaviour
             }
             // InverseLerp clamps to 0..1, so the overlay is fully opaque once time reaches
             // fadeTime; with fadeTime 5 and time 2.5, alpha is 0.5.
-            tempTime = Mathf.InverseLerp(0f, fadeTime, time);
+            alpha = Mathf.InverseLerp(0f, fadeTime, time);
         }
     }
 
@@ -46,7 +46,7 @@ public class HDK_DeadInstance : MonoBehaviour
         if (fadeIn == true)
         {
             var tempColor = GUI.color;
-            tempColor.a = tempTime;
+            tempColor.a = alpha;
             GUI.color = tempColor;
             GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeTexture);
         }
